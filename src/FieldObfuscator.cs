@@ -42,7 +42,7 @@ namespace BelviNor
 
             if (!String.IsNullOrEmpty(Field2))
             {
-                if (Field2.Contains('X') || Field2.Contains('Y') || Field2.ToUpper().Contains('Z'))
+                if (Field2.Contains('X') || Field2.Contains('Y') || Field2.Contains('Z'))
                     throw new ArgumentException("Field2 can not contain an X,Y,or Z character - known limitation");
             }
 
@@ -427,6 +427,8 @@ namespace BelviNor
                     int iSize = liststrAboutToBeDecodeShuffled.Count;
 
                     int iRandomNumber = int.Parse(cToBeRemoved.ToString());
+                    if (iRandomNumber == 0)
+                        return string.Empty;
 
                     //STEP 4 - Unreverse the sucker
                     for (int i = 0; i < iSize / 2; i++)

@@ -32,6 +32,7 @@ namespace BelviNor.Tests
         [InlineData("")]
         [InlineData("hello")]
         [InlineData("ABCD-EFGH-1234")]
+        [InlineData("X5UD-21YC-AMZ6-I0SD-12H0")]
         public void StringThatIsNoKeyThrows(string notAKey)
         {
             ArgumentException ex = Assert.Throws<ArgumentException>(() => new OrgIdVerifier(notAKey));
