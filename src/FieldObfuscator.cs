@@ -144,8 +144,8 @@ namespace BelviNor
                 first2 = first2.Substring(0, 4);
 
                 DateTime dtNow = DateTime.Now;
-                DateTime dtGMTMinus5 = dtNow.ToUniversalTime();
-                int curHour = dtGMTMinus5.Hour;
+                DateTime dtUtcNow = dtNow.ToUniversalTime();
+                int curHour = dtUtcNow.Hour;
 
                 if (curHour <= 6)
                     curHour += 3;
@@ -219,13 +219,13 @@ namespace BelviNor
         private string MakeKey()
         {
             DateTime dtNow = DateTime.Now;
-            DateTime dtGMTMinus5 = dtNow.ToUniversalTime();
+            DateTime dtUtcNow = dtNow.ToUniversalTime();
 
-            string dtMonth = (dtGMTMinus5.Month > 9 ? String.Format("{0}", dtGMTMinus5.Month) :
-                                                      String.Format("0{0}", dtGMTMinus5.Month));
-            string dtDay = (dtGMTMinus5.Day > 9 ? String.Format("{0}", dtGMTMinus5.Day) :
-                                                  String.Format("0{0}", dtGMTMinus5.Day));
-            string dtYear = dtGMTMinus5.Year.ToString();
+            string dtMonth = (dtUtcNow.Month > 9 ? String.Format("{0}", dtUtcNow.Month) :
+                                                   String.Format("0{0}", dtUtcNow.Month));
+            string dtDay = (dtUtcNow.Day > 9 ? String.Format("{0}", dtUtcNow.Day) :
+                                               String.Format("0{0}", dtUtcNow.Day));
+            string dtYear = dtUtcNow.Year.ToString();
 
             string strDate = String.Format("{0}{1}{2}", dtMonth, dtDay, dtYear);
 
